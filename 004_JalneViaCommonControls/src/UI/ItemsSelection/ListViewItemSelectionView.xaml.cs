@@ -1,0 +1,13 @@
+using System.Windows.Controls;
+
+namespace JalneVia.CommonControls.UI.ItemsSelection
+{
+    public partial class ListViewItemSelectionView : UserControl
+    {
+        public ListViewItemSelectionView()
+        {
+            // Loads the XAML, creating the ListView and its double-click trigger.
+            InitializeComponent();
+        }
+    }
+}
