@@ -1,11 +1,9 @@
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using JalneVia.Geometry;
-using JalneVia.GlobalConstants;
 using JalneVia.Common;
 using JalneVia.ElementUtils;
 using JalneVia.ElementExtentions;
-using JalneVia.Utilities;
 using JalneVia.Revit.Extentions;
 using JalneVia.Revit.Extentions.VB;
 using Autodesk.Revit.DB;

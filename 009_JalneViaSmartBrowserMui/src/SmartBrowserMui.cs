@@ -14,14 +14,14 @@ public static class SmartBrowserMui
     public static string GetString(string mlCode,
                                    string defaultValue = "")
     {
-        return Tallenex.Mui.Localization.GetString(Assembly.GetExecutingAssembly(),
+        return Ac.Mui.Localization.GetString(Assembly.GetExecutingAssembly(),
                                              mlCode,
                                              defaultValue);
     }
 
     public static void SetControlsText(Control container)
     {
-        Tallenex.Mui.Localization.SetControlsText(container);
+        Ac.Mui.Localization.SetControlsText(container);
     }
 }
 

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
-using JalneVia.MepUtils;
 using JalneVia.LoggingUtility;
-using JalneVia.Utilities;
 
 namespace JalneVia.ElementExtentions.StorageClasses
 {

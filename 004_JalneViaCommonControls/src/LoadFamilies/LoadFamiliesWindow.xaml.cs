@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using JalneVia.CommonControls.LogDialog;
 using JalneVia.HelpWindow.ToolTipModlessWindow;
-using JalneVia.Repository.JsonRepositry;
 using JalneVia.Wpf.Preload;
 
 namespace JalneVia.CommonControls.LoadFamilies

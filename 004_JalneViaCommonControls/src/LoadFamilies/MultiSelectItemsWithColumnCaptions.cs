@@ -6,12 +6,12 @@ namespace JalneVia.CommonControls.LoadFamilies
 {
     public class MultiSelectItemsWithColumnCaptions<T> : BindableBase
     {
-        private List<MultiSelectItemModel<T>> _items = new List<MultiSelectItemModel<T>>();
+        private List<SelectItemModel<T>> _items = new List<SelectItemModel<T>>();
 
         public string SelectColumnCaption { get; set; }
         public string SelectWebColumnCaption { get; set;}
         public string DisplayColumnCaption { get; set; }
-        public List<MultiSelectItemModel<T>> Items
+        public List<SelectItemModel<T>> Items
         {
             get => _items;
             set
@@ -22,7 +22,6 @@ namespace JalneVia.CommonControls.LoadFamilies
                 OnPropertyChanged(nameof(Items));
             }
         }
-        public event PropertyChangedEventHandler PropertyChanged;
     }
 
 }

@@ -14,5 +14,8 @@ namespace JalneVia.CncWood.ExporterConfiguration.FileVersion
             InitializeComponent();
         }
 
+        public bool Form39 { get; set; }
+        public bool Form40 { get; set; }
+
     }
 }

@@ -1,6 +1,5 @@
 using JalneVia.BimCore.Models.Parameters;
 using JalneVia.ElementExtentions;
-using JalneVia.Revit.Extentions.Utilities;
 using Autodesk.Revit.DB;
 
 namespace JalneVia.Revit.Extentions.Common.Controls.SortMarkClasses.HellperClasses
@@ -18,12 +17,12 @@ namespace JalneVia.Revit.Extentions.Common.Controls.SortMarkClasses.HellperClass
 
         public static ParamInfo ConstructByConfigurationParamInfo()
         {
-            return new ParamInfo(ByConfigParamGuid,TranslationUtilities.GetText("globalCaptionParameterByConfiguration", "<Select Predefined Configuration with Parameter>"));
+            return new ParamInfo(ByConfigParamGuid,Ac.Mui.Localization.GetString("globalCaptionParameterByConfiguration", "<Select Predefined Configuration with Parameter>"));
         }
 
         public static ParamInfo ConstructCreateSharedParamParamInfo()
         {
-            return new ParamInfo(CreateSharedParamGuid, TranslationUtilities.GetText("globalCaptionCreateNewSharedParameterItem", "<Create New Shared Parameter>"));
+            return new ParamInfo(CreateSharedParamGuid, Ac.Mui.Localization.GetString("globalCaptionCreateNewSharedParameterItem", "<Create New Shared Parameter>"));
 
         }
 
@@ -31,7 +30,7 @@ namespace JalneVia.Revit.Extentions.Common.Controls.SortMarkClasses.HellperClass
         {
             // StorageType.None together with Virtual marks this entry as holding no value. It
             // shares its Uid and caption with ConstructCreateSharedParamParamInfo.
-            return new ParameterInfo(TranslationUtilities.GetText("globalCaptionCreateNewSharedParameterItem", "<Create New Shared Parameter>"), StorageType.None)
+            return new ParameterInfo(Ac.Mui.Localization.GetString("globalCaptionCreateNewSharedParameterItem", "<Create New Shared Parameter>"), StorageType.None)
             {Virtual = true, Uid = CreateSharedParamGuid};
         }
 
@@ -41,7 +40,7 @@ namespace JalneVia.Revit.Extentions.Common.Controls.SortMarkClasses.HellperClass
             var result = new ParamInfo()
             {
                 Uid = CalculatedSortMarkParamGuid,
-                Name = TranslationUtilities.GetText("globalCaptionSortMarkNumber","Sort Mark Number"),
+                Name = Ac.Mui.Localization.GetString("globalCaptionSortMarkNumber","Sort Mark Number"),
                 Source = JalneVia.BimCore.Enums.ParameterSource.SharedAndProjectParameter,
                 ParamStorageType = StorageType.Integer,
                 IsReadOnly = true

@@ -1,0 +1,37 @@
+using Autodesk.Revit.DB;
+
+namespace JalneVia.CncUtils.Model.FileNamimg.Providers
+{
+    /// <summary>
+    /// Names an item; the caller hands in the naming rule.
+    /// </summary>
+    public interface INameProvider<in T>
+    {
+        string GetName(T item);
+    }
+
+    public interface IFileNameProvider
+    {
+        string GetFileName(Element element);
+    }
+
+    /// <summary>
+    /// The name provider's name for the element, plus the extension.
+    /// </summary>
+    public class FileNameProviderByNameProvider : IFileNameProvider
+    {
+        private readonly string _extension;
+        private readonly INameProvider<Element> _nameProvider;
+
+        public FileNameProviderByNameProvider(string extension, INameProvider<Element> nameProvider)
+        {
+            _extension = extension;
+            _nameProvider = nameProvider;
+        }
+
+        public string GetFileName(Element element)
+        {
+            return _nameProvider.GetName(element) + _extension;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace JalneVia.Revit.ExcelReader.Utils
+{
+    public interface IArgument<out T>
+    {
+        T Value { get; }
+    }
+}
