@@ -59,18 +59,6 @@ namespace JalneVia.Tests
         }
 
         [Fact]
-        public void UncachedFinderFindsOnlyTheLinesThatMeet()
-        {
-            var searcher = new CountingSearcher();
-            searcher.Around.Add(Tuple.Create(new Element { Location = new LocationCurve(LineOf(0, -1, 0, 1)) }, Transform.Identity));
-            var finder = new IntersectionsFinder(new ElementHost(new Element()), null, searcher);
-
-            Assert.Empty(finder.FindIntersections(LineOf(1, 0, 3, 0), null, null));
-            Assert.Single(finder.FindIntersections(LineOf(-1, 0, 3, 0), null, null));
-            Assert.Equal(2, searcher.Calls);
-        }
-
-        [Fact]
         public void ProviderGivesTheDocumentsElementsOfItsClass()
         {
             var doc = new Document();

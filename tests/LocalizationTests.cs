@@ -85,6 +85,10 @@ namespace JalneVia.Tests
             Assert.Equal("[Split wall]", new LocalizedAttributeSplitExtensions("labelSplitWall", "Split wall", "[", "]").Description);
         }
 
+    }
+
+    public class RowModelTests
+    {
         [Fact]
         public void RowModelLoadsLocallyOrFromTheWebNeverBoth()
         {
